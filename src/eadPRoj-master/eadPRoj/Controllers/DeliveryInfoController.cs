@@ -1,0 +1,15 @@
+using System.Web;
+using System.Web.Mvc;
+using IO = System.IO;
+using eadPRoj.Models;
+
+namespace ProjTerm.Controllers
+{
+    public class DeliveryInfoController : Controller
+    {
+        public ActionResult Delinfo()
+        {
+            return View();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using IO = System.IO;
+
+namespace ProjTerm.Controllers
+{
+    public class HomeController : Controller
+    {
+        // GET: Home
+        public ActionResult Index()
+        {
+            return View();
+        }
+    }
+}
