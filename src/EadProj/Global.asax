@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="EadProj.MvcApplication" Language="C#" %>
