@@ -141,7 +141,7 @@ namespace EadProj.Controllers
             var files = Request.Files[0];
             if (files.FileName != "")
             {
-                files.SaveAs(Server.MapPath("~\\Files\\" + System.IO.Path.GetFileName(files.FileName)));
+                files.SaveAs(Server.MapPath("~/Files/" + System.IO.Path.GetFileName(files.FileName)));
             }
             try
             {
