@@ -6,6 +6,9 @@ using Ninject;
 using Ninject.Web.Common;
 using Ninject.Modules;
 
+[assembly: WebActivatorEx.PreApplicationStartMethod(typeof(eadPRoj.App_Start.NinjectWebCommon), "Start")]
+[assembly: WebActivatorEx.ApplicationShutdownMethodAttribute(typeof(eadPRoj.App_Start.NinjectWebCommon), "Stop")]
+
 namespace eadPRoj.App_Start
 {
     public static class NinjectWebCommon

@@ -5,11 +5,11 @@ using eadPRoj.Models;
 
 namespace eadPRoj.Controllers
 {
-    public class ScreenController : Controller
+    public class Screen3Controller : Controller
     {
         Database1Entities3 db = new Database1Entities3();
         // GET: Screen3
-        public ActionResult screen()
+        public ActionResult screen3()
         {
             var m = db.Mobiles.ToList();
             return View(m);

@@ -2,6 +2,7 @@ namespace eadPRoj.Models
 {
     using System;
     using System.Collections.Generic;
+    using System.Web.Script.Serialization;
     
     public class Mobile
     {
@@ -21,7 +22,9 @@ namespace eadPRoj.Models
         public string Path { get; set; }
         public Nullable<int> C_Id { get; set; }
 
-        public virtual ICollection<Cart> Carts { get; set; }
-        public virtual Company Company1 { get; set; }
+        [ScriptIgnore]
+        public ICollection<Cart> Carts { get; set; }
+        [ScriptIgnore]
+        public Company Company1 { get; set; }
     }
 }
