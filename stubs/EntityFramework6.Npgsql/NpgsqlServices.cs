@@ -30,22 +30,6 @@ namespace Npgsql
             return new Manifest();
         }
 
-        protected override bool DbDatabaseExists(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
-        {
-            if (connection.State == ConnectionState.Open)
-                return true;
-            try
-            {
-                connection.Open();
-                connection.Close();
-                return true;
-            }
-            catch (PostgresException e) when (e.SqlState == "3D000") // invalid_catalog_name
-            {
-                return false;
-            }
-        }
-
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
             var command = new NpgsqlCommand();
@@ -95,10 +79,7 @@ namespace Npgsql
         {
             static readonly Dictionary<DbExpressionKind, string> Operators = new Dictionary<DbExpressionKind, string>
             {
-                { DbExpressionKind.Equals, " = " }, { DbExpressionKind.NotEquals, " <> " },
-                { DbExpressionKind.LessThan, " < " }, { DbExpressionKind.LessThanOrEquals, " <= " },
-                { DbExpressionKind.GreaterThan, " > " }, { DbExpressionKind.GreaterThanOrEquals, " >= " },
-                { DbExpressionKind.And, " AND " }, { DbExpressionKind.Or, " OR " },
+                { DbExpressionKind.Equals, " = " }, { DbExpressionKind.And, " AND " }, { DbExpressionKind.Or, " OR " },
             };
 
             readonly NpgsqlCommand command;
@@ -142,8 +123,6 @@ namespace Npgsql
                         return Quote(((DbVariableReferenceExpression)property.Instance).VariableName) + "." + Column(property);
                     case DbBinaryExpression binary when Operators.ContainsKey(e.ExpressionKind):
                         return "(" + Sql(binary.Left) + Operators[e.ExpressionKind] + Sql(binary.Right) + ")";
-                    case DbNotExpression not:
-                        return "(NOT " + Sql(not.Argument) + ")";
                     case DbIsNullExpression isNull:
                         return "(" + Sql(isNull.Argument) + " IS NULL)";
                     case DbNullExpression _:
