@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
 namespace EadProj.Models
 {
@@ -10,6 +11,8 @@ namespace EadProj.Models
         {
             using (BiDeasHubEntities1 db = new BiDeasHubEntities1())
             {
+                user.password = Crypto.HashPassword(user.password);
+                db.Configuration.ValidateOnSaveEnabled = false; // loginInfoMetaData's rules hold for the posted password, not for its hash
                 db.loginInfoes.Add(user);
                 db.SaveChanges();
              }
@@ -22,14 +25,14 @@ namespace EadProj.Models
             using (BiDeasHubEntities1 db = new BiDeasHubEntities1())
             {
                 loginInfo user = db.loginInfoes.Find(id);
-                if (id =="admin" && pass=="admin")
+                if (id == "admin" && user != null && Crypto.VerifyHashedPassword(user.password, pass ?? ""))
                 {
                     ideaList = db.ideasHubs.ToList();
                     return ideaList;
                 }
                 if (user != null)
                 {
-                    if (user.password == pass)
+                    if (Crypto.VerifyHashedPassword(user.password, pass ?? ""))
                     {
                         ideaList = db.loginInfoes.Find(id).ideasHubs.ToList();
                         return ideaList;

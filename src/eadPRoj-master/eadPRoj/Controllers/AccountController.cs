@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using eadPRoj.Models;
 
@@ -19,7 +20,7 @@ namespace eadPRoj.Controllers
             string pass = Request["p1"];
 
             Admin a = db.Admins.First();
-            if(a.Username == username && a.Password == pass)
+            if(a.Username == username && Crypto.VerifyHashedPassword(a.Password, pass ?? ""))
             {
                 return RedirectToAction("account");
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using eadPRoj.Models;
 namespace eadPRoj.Controllers
@@ -18,7 +19,7 @@ namespace eadPRoj.Controllers
             var un = Request["Username"];
             var pa = Request["Password"];
             var user = d.Admins.Find(ad.Username);
-            if (user != null && (user.Password == ad.Password))
+            if (user != null && Crypto.VerifyHashedPassword(user.Password, ad.Password ?? ""))
             {
                 Session["logIn"] = "true";
                 Session["name"] = user.Username;

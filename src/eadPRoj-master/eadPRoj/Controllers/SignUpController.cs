@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using eadPRoj.Models;
 
@@ -23,7 +24,7 @@ namespace ProjTerm.Controllers
 
             User u = new User();
             u.Name = name;
-            u.Password = pass;
+            u.Password = Crypto.HashPassword(pass);
             u.Email = email;
             
             db.Users.Add(u);

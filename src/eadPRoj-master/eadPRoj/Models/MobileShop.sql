@@ -1,11 +1,11 @@
--- The mobile shop's database (model Database1Entities3), with one admin, three companies and their mobiles.
+-- The mobile shop's database (model Database1Entities3), with one admin (admin, its password admin stored hashed), three companies and their mobiles.
 CREATE TABLE "Admin" ("Username" text PRIMARY KEY, "Password" text);
 CREATE TABLE "User" ("Id" serial PRIMARY KEY, "Name" text, "Password" text, "Email" text);
 CREATE TABLE "Company" ("C_Id" int4 NOT NULL, "C_Name" text PRIMARY KEY);
 CREATE TABLE "Mobile" ("Mob_Id" int4 PRIMARY KEY, "Name" text, "Company" text REFERENCES "Company", "Status" text, "Price" int4,
   "Screen" float8, "RAM" int4, "SIM" int4, "Processor" text, "Path" text, "C_Id" int4);
 CREATE TABLE "Cart" ("Id" int4 PRIMARY KEY, "User_Id" int4 REFERENCES "User", "Mob_Id" int4 REFERENCES "Mobile", "Quantity" int4, "Status" text, "Date" text);
-INSERT INTO "Admin" VALUES ('admin', 'admin');
+INSERT INTO "Admin" VALUES ('admin', 'ALKDR95awhSlU49dJ/O9WpcQDOQ/48DDuQwyd9MQ1YGNye6GUD8/XEyo1OxMCHi8nA==');
 INSERT INTO "Company" VALUES (1, 'Huawei'), (2, 'QMobile'), (3, 'Samsung');
 INSERT INTO "Mobile" VALUES
   (1, 'Huawei P30 Lite', 'Huawei', 'Available', 45000, 6.15, 3, 2, 'Kirin 710', 'Images/p30lite.jpg', 1),
