@@ -12,7 +12,7 @@ namespace EadProj.Controllers
 
         IIdeaRepository obj;
 
-        public static int choice;
+        int choice { get { return Session["choice"] as int? ?? 0; } set { Session["choice"] = value; } }
 
         public ProfileController(IIdeaRepository idea)
         {
@@ -113,7 +113,8 @@ namespace EadProj.Controllers
         [HttpPost]
         public ViewResult del(int id)
         {
-            obj.delete(id);
+            if (obj.getIdeaById(id)?.UID == SharedController.UID)
+                obj.delete(id);
             return View("~/Views/Profile/UserProfile.cshtml");
         }
 
@@ -121,7 +122,8 @@ namespace EadProj.Controllers
         public ActionResult delete()
         {
             string id = Request["id"];
-            obj.delete(Int32.Parse(id));
+            if (SharedController.UID == "admin")
+                obj.delete(Int32.Parse(id));
             return View("~/Views/Profile/AdminProfile.cshtml");
         }
 
@@ -130,7 +132,8 @@ namespace EadProj.Controllers
         {
             string title = Request["ideaTitle"];
             string idea = Request["idea"];
-            ViewBag.ideas = obj.update(id, idea, title);
+            if (obj.getIdeaById(id)?.UID == SharedController.UID)
+                ViewBag.ideas = obj.update(id, idea, title);
             return View("~/Views/Profile/UserProfile.cshtml");
         }
 
@@ -141,7 +144,7 @@ namespace EadProj.Controllers
             var files = Request.Files[0];
             if (files.FileName != "")
             {
-                files.SaveAs(Server.MapPath("~/Files/" + System.IO.Path.GetFileName(files.FileName)));
+                files.SaveAs(Server.MapPath("~/Files/" + Guid.NewGuid() + ".txt"));
             }
             try
             {

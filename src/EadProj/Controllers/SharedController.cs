@@ -8,7 +8,11 @@ namespace EadProj.Controllers
     public class SharedController : Controller
     {
         IUserRepository obj;
-        public static string UID; // temporaty 
+        public static string UID // the logged-in user's id, kept in each visitor's session
+        {
+            get { return (string)System.Web.HttpContext.Current.Session["UID"]; }
+            set { System.Web.HttpContext.Current.Session["UID"] = value; }
+        }
         BiDeasHubEntities1 db = new BiDeasHubEntities1();
         public SharedController(IUserRepository rep)
         {
