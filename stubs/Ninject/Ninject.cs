@@ -7,14 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using Ninject.Modules;
-
-namespace Ninject.Modules
-{
-    public interface INinjectModule
-    {
-    }
-}
 
 namespace Ninject
 {
@@ -27,10 +19,6 @@ namespace Ninject
     public class StandardKernel : IKernel
     {
         readonly Dictionary<Type, Func<IKernel, object>> bindings = new Dictionary<Type, Func<IKernel, object>>();
-
-        public StandardKernel(params INinjectModule[] modules)
-        {
-        }
 
         public Binding<T> Bind<T>()
         {

@@ -4,7 +4,6 @@ using eadPRoj.Models;
 using Microsoft.Web.Infrastructure.DynamicModuleHelper;
 using Ninject;
 using Ninject.Web.Common;
-using Ninject.Modules;
 
 [assembly: WebActivatorEx.PreApplicationStartMethod(typeof(eadPRoj.App_Start.NinjectWebCommon), "Start")]
 [assembly: WebActivatorEx.ApplicationShutdownMethodAttribute(typeof(eadPRoj.App_Start.NinjectWebCommon), "Stop")]
@@ -36,7 +35,7 @@ namespace eadPRoj.App_Start
         /// <returns>The created kernel.</returns>
         private static IKernel CreateKernel()
         {
-            var kernel = new StandardKernel(new INinjectModule[]{});
+            var kernel = new StandardKernel();
 
             try
             {
