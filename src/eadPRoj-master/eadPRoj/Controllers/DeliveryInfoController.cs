@@ -1,6 +1,5 @@
 using System.Web;
 using System.Web.Mvc;
-using IO = System.IO;
 using eadPRoj.Models;
 
 namespace ProjTerm.Controllers

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-using IO = System.IO;
 
 namespace ProjTerm.Controllers
 {

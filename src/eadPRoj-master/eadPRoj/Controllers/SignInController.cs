@@ -16,8 +16,6 @@ namespace eadPRoj.Controllers
         public ActionResult signIn1(Admin ad)
         {
             Database1Entities3 d= new Database1Entities3();
-            var un = Request["Username"];
-            var pa = Request["Password"];
             var user = d.Admins.Find(ad.Username);
             if (user != null && Crypto.VerifyHashedPassword(user.Password, ad.Password ?? ""))
             {
