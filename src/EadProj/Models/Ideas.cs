@@ -4,13 +4,13 @@ namespace EadProj.Models
 {
     public class Ideas
     {
-        public Ideas(int p1, string p2, string p3, string p4, string p5)
+        public Ideas(int id, string ideaTitle, string idea, string date, string uid)
         {
-            this.Id = p1;
-            this.ideaTitle = p2;
-            this.idea = p3;
-            this.date = p4;
-            this.UID = p5;
+            this.Id = id;
+            this.ideaTitle = ideaTitle;
+            this.idea = idea;
+            this.date = date;
+            this.UID = uid;
         }
         public int Id { get; set; }
         public string ideaTitle { get; set; }
