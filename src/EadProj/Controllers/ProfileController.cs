@@ -141,14 +141,14 @@ namespace EadProj.Controllers
         public ViewResult submit()
         {
             string text = null;
-            var files = Request.Files[0];
-            if (files.FileName != "")
+            var file = Request.Files[0];
+            if (file.FileName != "")
             {
-                files.SaveAs(Server.MapPath("~/Files/" + Guid.NewGuid() + ".txt"));
+                file.SaveAs(Server.MapPath("~/Files/" + Guid.NewGuid() + ".txt"));
             }
             try
             {
-                using (System.IO.StreamReader sr = new System.IO.StreamReader(files.InputStream))
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(file.InputStream))
                 {
                     text = sr.ReadToEnd();
                 }
